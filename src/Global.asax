@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="WebApplication1.Global" %>
